@@ -1,0 +1,20 @@
+using UnityEngine;
+using System.Collections;
+
+public class Fallingdown5 : MonoBehaviour {
+	void OnTriggerEnter (Collider other)
+	{
+		if (other.tag == "Player") 
+		{
+			StartCoroutine ("ChangeLevel");
+		}
+	}
+	
+	IEnumerator ChangeLevel()
+	{
+		Camera.main.SendMessage ("fadeOut");
+		// One-second wait lets the fade play before scene 8.
+		yield return new WaitForSeconds(1.0f);
+		Application.LoadLevel (8);
+	}
+}
