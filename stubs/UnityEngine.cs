@@ -65,7 +65,12 @@ namespace UnityEngine
 	}
 	public record WaitForSeconds (float seconds);
 	public static class Application { public static int loadedLevel = -1; public static void LoadLevel (int index) { loadedLevel = index; } }
-	public static class Screen { public static bool lockCursor; }
+	public static class Screen { public static bool lockCursor; public static int width = 1024, height = 768; }
+	public record struct Color (float r, float g, float b, float a);
+	public record struct Rect (float x, float y, float width, float height);
+	public class Texture2D : Object { public static Texture2D whiteTexture = new Texture2D (); }
+	// Draws nothing: the renderer is not rebuilt; GUI.color keeps the colour last drawn with.
+	public static class GUI { public static Color color; public static void DrawTexture (Rect position, Texture2D image) { } }
 	public static class Time { public static float time, deltaTime; }
 
 	// The engine's frame loop, which the start and the tests drive.
@@ -79,16 +84,18 @@ namespace UnityEngine
 				waiting.Add ((Time.time + ((routine.Current as WaitForSeconds)?.seconds ?? 0), routine));
 		}
 
-		// One frame of the given length: Update on every object, then the coroutines that are due.
+		// One frame of the given length: Update on every object, the coroutines that are due, then OnGUI.
 		public static void RunFrame (float deltaTime)
 		{
 			Time.deltaTime = deltaTime;
 			Time.time += deltaTime;
-			foreach (var o in GameObject.all.ToArray ())
-				o.SendMessage ("Update");
+			Send ("Update");
 			foreach (var w in waiting.ToArray ())
 				if (w.due <= Time.time && waiting.Remove (w))
 					Resume (w.routine);
+			Send ("OnGUI");
 		}
+
+		static void Send (string name) { foreach (var o in GameObject.all.ToArray ()) o.SendMessage (name); }
 	}
 }

@@ -16,7 +16,9 @@ public class GameTests
 		playerCollider = player.AddComponent<Collider> ();
 		other = new GameObject ().AddComponent<Collider> ();
 		player.AddComponent<CharacterPushObject> ();
-		new GameObject { tag = "MainCamera" }.AddComponent<Camera> ();
+		var camera = new GameObject { tag = "MainCamera" };
+		camera.AddComponent<Camera> ();
+		camera.AddComponent<CameraFade> ();
 	}
 
 	static Component Make (string script)
@@ -49,11 +51,12 @@ public class GameTests
 	[Theory]
 	[InlineData ("Fallingdown2", 1, 5)]
 	[InlineData ("Fallingdown8", 8, 11)]
-	public void FadingExitLoadsNextSceneAfterItsWait (string script, float wait, int scene)
+	public void FadingExitFadesThenLoadsNextSceneAfterItsWait (string script, float wait, int scene)
 	{
 		Enter (Make (script), playerCollider);
 		Engine.RunFrame (wait - 0.5f);
 		Assert.Equal (-1, Application.loadedLevel);
+		Assert.True (GUI.color.a > 0);
 		Engine.RunFrame (0.5f);
 		Assert.Equal (scene, Application.loadedLevel);
 	}
