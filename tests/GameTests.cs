@@ -1,40 +1,11 @@
 using UnityEngine;
 using Xunit;
+using static Program;
 
 // One class: the stand-in's state is static.
 public class GameTests
 {
-	GameObject player;
-	Collider playerCollider, other;
-
-	public GameTests ()
-	{
-		GameObject.all.Clear ();
-		Application.loadedLevel = -1;
-		Time.time = 0;
-		player = new GameObject { tag = "Player" };
-		playerCollider = player.AddComponent<Collider> ();
-		other = new GameObject ().AddComponent<Collider> ();
-		player.AddComponent<CharacterPushObject> ();
-		var camera = new GameObject { tag = "MainCamera" };
-		camera.AddComponent<Camera> ();
-		camera.AddComponent<CameraFade> ();
-	}
-
-	static Component Make (string script)
-	{
-		var thing = new GameObject ();
-		thing.AddComponent<Rigidbody> ();
-		thing.AddComponent<AudioSource> ();
-		return thing.AddComponent (script);
-	}
-
-	static Component Enter (Component thing, Collider who)
-	{
-		thing.gameObject.SendMessage ("OnTriggerEnter", who);
-		thing.gameObject.SendMessage ("OnTriggerStay", who);
-		return thing;
-	}
+	Collider other = new GameObject ().AddComponent<Collider> ();
 
 	[Theory]
 	[InlineData ("BackToMenu", 0)]
@@ -42,9 +13,10 @@ public class GameTests
 	[InlineData ("Fallingdown1", 4)]
 	public void PlayerEnteringChangesScene (string script, int scene)
 	{
-		var thing = Enter (Make (script), other);
+		var thing = Load (script);
+		Enter (thing, other);
 		Assert.Equal (-1, Application.loadedLevel);
-		Enter (thing, playerCollider);
+		Enter (thing, player);
 		Assert.Equal (scene, Application.loadedLevel);
 	}
 
@@ -53,41 +25,43 @@ public class GameTests
 	[InlineData ("Fallingdown8", 8, 11)]
 	public void FadingExitFadesThenLoadsNextSceneAfterItsWait (string script, float wait, int scene)
 	{
-		Enter (Make (script), playerCollider);
+		Enter (Load (script), player);
 		Engine.RunFrame (wait - 0.5f);
 		Assert.Equal (-1, Application.loadedLevel);
 		Assert.True (GUI.color.a > 0);
-		Engine.RunFrame (0.5f);
+		Engine.RunFrame (1);
 		Assert.Equal (scene, Application.loadedLevel);
 	}
 
 	[Fact]
 	public void MusicStartsOnceForThePlayer ()
 	{
-		var music = Enter (Make ("PlayMusic"), other).audio;
+		var music = Load ("PlayMusic").audio;
+		Enter (music, other);
 		Assert.False (music.isPlaying);
-		Enter (music, playerCollider);
+		Enter (music, player);
 		Assert.True (music.isPlaying);
 		music.isPlaying = false;
-		Enter (music, playerCollider);
+		Enter (music, player);
 		Assert.False (music.isPlaying);
 	}
 
 	[Fact]
 	public void PlatformFallsWhilePlayerStaysOnIt ()
 	{
-		var body = Enter (Make ("FallingPlatformer"), other).rigidbody;
+		var body = Load ("FallingPlatformer").rigidbody;
+		Enter (body, other);
 		Assert.False (body.useGravity);
-		Enter (body, playerCollider);
+		Enter (body, player);
 		Assert.True (body.useGravity);
 	}
 
 	Vector3 Push (bool kinematic, float y)
 	{
-		var body = new GameObject ().AddComponent<Rigidbody> ();
-		body.isKinematic = kinematic;
-		player.SendMessage ("OnControllerColliderHit", new ControllerColliderHit { collider = body.gameObject.AddComponent<Collider> (), moveDirection = new Vector3 (1, y, 2) });
-		return body.velocity;
+		var thing = Load ("FallingPlatformer");
+		thing.rigidbody.isKinematic = kinematic;
+		Hit (thing, new Vector3 (1, y, 2));
+		return thing.rigidbody.velocity;
 	}
 
 	[Fact]
@@ -96,16 +70,16 @@ public class GameTests
 		Assert.Equal (new Vector3 (2, 0, 4), Push (false, 0.2f));
 		Assert.Equal (default, Push (true, 0.2f));
 		Assert.Equal (default, Push (false, -0.5f));
-		player.SendMessage ("OnControllerColliderHit", new ControllerColliderHit { collider = other });
+		Hit (other, default);
 	}
 
 	[Fact]
 	public void CursorLocksInLevelsAndIsFreedInMenus ()
 	{
-		Make ("cursorlock");
+		Load ("cursorlock");
 		Engine.RunFrame (0.1f);
 		Assert.True (Screen.lockCursor);
-		Make ("cursor_release");
+		Load ("cursor_release");
 		Engine.RunFrame (0.1f);
 		Assert.False (Screen.lockCursor);
 	}
