@@ -3,16 +3,16 @@ using UnityEngine;
 public class CharacterPushObject : MonoBehaviour {
     public float pushPower = 2.0f;
 	
-	void OnControllerColliderHit (ControllerColliderHit hitObject)
+	void OnControllerColliderHit (ControllerColliderHit hit)
 	{
-		Rigidbody thing = hitObject.collider.attachedRigidbody;
-		if(Pushable (thing, hitObject))
-			thing.velocity = (new Vector3(hitObject.moveDirection.x, 0, hitObject.moveDirection.z) * pushPower);
+		Rigidbody body = hit.collider.attachedRigidbody;
+		if(Pushable (body, hit))
+			body.velocity = new Vector3(hit.moveDirection.x, 0, hit.moveDirection.z) * pushPower;
 	}
 	
-	bool Pushable (Rigidbody thing, ControllerColliderHit hit)
+	bool Pushable (Rigidbody body, ControllerColliderHit hit)
 	{
-		if (thing == null || thing.isKinematic)
+		if (body == null || body.isKinematic)
 			return false;
 		
 		// A downward component below -0.3 means the controller is standing on the body, so it is
